@@ -1,0 +1,11 @@
+namespace FenvaroExport.Revit
+{
+    public interface IFamilyInstance
+    {
+        string SheetNumber();
+
+        double SheetWidth();
+
+        double SheetHeight();
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenvaroExport.Revit
+{
+    public interface IPaperSize
+    {
+        string Name { get; }
+    }
+}

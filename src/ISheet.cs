@@ -1,0 +1,15 @@
+namespace FenvaroExport.Revit
+{
+    public interface ISheet
+    {
+        string Title();
+
+        string Number();
+
+        double Width();
+
+        double Height();
+
+        string DisplayName { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenvaroExport.Revit
+{
+    public interface IViewSheet
+    {
+        string SheetNumber { get; }
+
+        string Name { get; }
+    }
+}
