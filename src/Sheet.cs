@@ -11,7 +11,7 @@ namespace PrideRel
         public Sheet(IViewSheet viewSheet, IFamilyInstance familyInstance)
         {
             _IViewSheet = viewSheet;
-            _FamilyInstance = familyInstance;
+            _IFamilyInstance = familyInstance;
         }
 
         /// <summary>
@@ -32,12 +32,12 @@ namespace PrideRel
 
         public double Width()
         {
-            return _FamilyInstance.SheetWidth();
+            return _IFamilyInstance.SheetWidth();
         }
 
         public double Height()
         {
-            return _FamilyInstance.SheetHeight();
+            return _IFamilyInstance.SheetHeight();
         }
 
         /// <summary>
@@ -46,6 +46,6 @@ namespace PrideRel
         public string DisplayName => Number() + " - " + Title();
 
         private readonly IViewSheet _IViewSheet;
-        private readonly IFamilyInstance _FamilyInstance;
+        private readonly IFamilyInstance _IFamilyInstance;
     }
 }
